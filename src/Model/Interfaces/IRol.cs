@@ -1,0 +1,8 @@
+namespace Model.Interfaces
+{
+    public interface IRol
+    {
+        int Id { get; set; }
+        string Nombre { get; set; }
+    }
+}

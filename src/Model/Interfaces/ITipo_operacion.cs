@@ -1,0 +1,11 @@
+namespace Model.Interfaces
+{
+    public interface ITipo_operacion
+    {
+        int Id { get; set; }
+        string Nombre { get; set; }
+
+        void Copy(CsTipo_operacion _campanya);
+    }
+
+}
