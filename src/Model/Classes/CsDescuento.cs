@@ -1,5 +1,6 @@
 using System;
 using Database;
+using TPVRepo = Database.TPVRepo;
 
 namespace Model
 {

@@ -1,4 +1,5 @@
 using Database;
+using TPVRepo = Database.TPVRepo;
 using System;
 using System.Linq;
 using Model.Interfaces;

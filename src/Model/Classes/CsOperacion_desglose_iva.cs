@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Newtonsoft.Json;
 using Database;
+using TPVRepo = Database.TPVRepo;
 using Model.Interfaces;
 
 namespace Model

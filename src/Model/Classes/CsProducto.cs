@@ -1,5 +1,6 @@
 using System;
 using Database;
+using TPVRepo = Database.TPVRepo;
 using Model.Interfaces;
 
 namespace Model

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Database;
+using TPVRepo = Database.TPVRepo;
 using Model.Interfaces;
 
 namespace Model

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Database;
+using TPVRepo = Database.TPVRepo;
 using Model.Interfaces;
 using Newtonsoft.Json;
 

@@ -1,6 +1,7 @@
 using System;
 using Newtonsoft.Json;
 using Database;
+using TPVRepo = Database.TPVRepo;
 using Model.Interfaces;
 
 namespace Model

@@ -1,4 +1,5 @@
 using Database;
+using TPVRepo = Database.TPVRepo;
 using Model.Interfaces;
 
 namespace Model

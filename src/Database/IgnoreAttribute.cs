@@ -1,0 +1,9 @@
+using System;
+
+namespace Database
+{
+    [AttributeUsage(AttributeTargets.Property)]
+    public class IgnoreAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Print
+{
+    public interface IComprobanteArqueoCaja
+    {
+    }
+}
