@@ -124,7 +124,7 @@ namespace Model
                         {
                                 if (historico_operacion == null)
                                 {
-                                        List<CsHistorico_operacion> ListaResultado = Record<CsHistorico_operacion>.GetObject(id).ToList();
+                                        List<CsHistorico_operacion> ListaResultado = Record<CsHistorico_operacion>.GetObjectBy("transaccion_id", id).ToList();
                                         if (ListaResultado.Count > 0)
                                                 historico_operacion = ListaResultado[0];
                                 }

@@ -65,7 +65,7 @@ namespace Model
             {
                 if (tipo_iva_coste == null)
                 {
-                    var _tipo = TPVRepo.Record<CsTipo_iva>.GetObjectBy("tipo_iva", tipo_iva_coste_id).ToList();
+                    var _tipo = TPVRepo.Record<CsTipo_iva>.GetObject(tipo_iva_coste_id).ToList();
                     if (_tipo.Count > 0)
                         tipo_iva_coste = _tipo[0];
                 }
