@@ -29,8 +29,9 @@ namespace Ejemplo
             Console.WriteLine("Total: " + venta.Total_cobrado.ToString("0.00"));
             foreach (CsTransaccion_has_operacion pago in venta.Transacciones_has_operacion)
                 Console.WriteLine("Pago: " + pago.Transaccion?.Metodo_pago?.Nombre + " " + pago.Importe.ToString("0.00"));
-            if (venta.Factura != null)
-                Console.WriteLine("Factura: " + venta.Factura.Ticket_num);
+            CsFactura factura = venta.Factura;
+            if (factura != null)
+                Console.WriteLine("Factura: " + factura.Ticket_num);
             return 0;
         }
     }
