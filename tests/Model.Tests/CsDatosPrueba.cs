@@ -47,7 +47,7 @@ INSERT INTO producto_datos VALUES
 INSERT INTO estado_sku VALUES (1, 'Vendido');
 INSERT INTO producto_sku VALUES (1, 'SKU-1', 'A001', 1, NULL, NULL, 1, '2024-01-05', '2024-01-05', NULL, 300),
     (2, 'SKU-2', 'A002', 2, NULL, NULL, 1, '2024-01-05', '2024-01-05', NULL, 300);
-INSERT INTO operacion_desglose_iva VALUES (1, 1, 37.93, 7.97, 0, 0);
+INSERT INTO operacion_desglose_iva VALUES (1, 1, 37.93, 7.97, 3.79, 0.80);
 INSERT INTO operacion VALUES (1, '2024-03-01 12:00:00', '2024-03-01 12:05:00', 45.90, 1001, 0, 1, 1, 2, 1, 'PROMO5', 'VIP-9', 15.00, 0),
     (2, '2024-03-02 10:00:00', '2024-03-02 10:00:00', -22.95, 1002, 1, 0, 2, 0, 1, NULL, NULL, 0, 0);
 INSERT INTO operacion_detalle VALUES
@@ -55,7 +55,7 @@ INSERT INTO operacion_detalle VALUES
     (2, 24.00, 'vendido', '2024-03-01 12:00:00', '2024-03-01 12:01:00', 'SKU-X', 'A002', 1, 301, 1, 0, 2, 19.20, NULL),
     (3, -22.95, 'devuelto', '2024-03-02 10:00:00', '2024-03-02 10:00:00', NULL, 'A001', 2, 300, 1, 1, 1, 0, NULL);
 INSERT INTO metodo_pago VALUES (1, 'Efectivo'), (2, 'Tarjeta');
-INSERT INTO transaccion VALUES (1, 45.90, 0, 0, '2024-03-01 12:05:00', '2024-03-01 12:05:00', 2, '1', 'P-1', NULL, NULL, 'OK'),
+INSERT INTO transaccion VALUES (1, 45.90, 0, 0, '2024-03-01 12:05:00', '2024-03-01 12:05:00', 2, '1', 'P-1', 'REC-1', 'RTS-1', 'OK'),
     (2, -22.95, -22.95, 0, '2024-03-02 10:00:00', '2024-03-02 10:00:00', 1, '1', NULL, NULL, NULL, NULL);
 INSERT INTO transaccion_has_operacion VALUES (1, 1, 1, 45.90), (2, 2, 2, -22.95);
 INSERT INTO historico_operaciones VALUES (1, 1, 1, 1, 1, 2, -22.95, 0, 'Ana', NULL, '2024-03-02', '2024-03-02'),

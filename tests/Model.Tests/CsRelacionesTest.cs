@@ -154,6 +154,20 @@ namespace Model.Tests
             transaccion.Copy(Uno<CsTransaccion>(1));
             Assert.Equal(45.90m, transaccion.Importe);
             Assert.Equal(2, transaccion.Metodo_pago_id);
+            Assert.Equal(new[] { "1", "P-1", "REC-1", "RTS-1", "OK" }, new[] { transaccion.Terminal, transaccion.Pedido,
+                transaccion.TarjetaClienteRecibo, transaccion.IdentificadorRTS, transaccion.Respuesta });
+            transaccion.Copy(Uno<CsTransaccion>(2));
+            Assert.Equal(-22.95m, transaccion.Efectivo);
+            Assert.Null(transaccion.Pedido);
+
+            CsOperacion_desglose_iva desglose = new CsOperacion_desglose_iva();
+            desglose.Copy(Uno<CsOperacion_desglose_iva>(1));
+            Assert.Equal(3.79m, desglose.Base_imponible_descuento);
+            Assert.Equal(0.80m, desglose.Total_impuesto_descuento);
+
+            CsUsuario usuario = new CsUsuario();
+            usuario.Copy(Uno<CsUsuario>(1));
+            Assert.Equal(1, usuario.Grupo_id);
         }
     }
 }

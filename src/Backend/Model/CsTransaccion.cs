@@ -140,6 +140,13 @@ namespace Model
                         Created_at = _transaccion.Created_at;
                         Updated_at = _transaccion.Updated_at;
                         Metodo_pago_id = _transaccion.Metodo_pago_id;
+                        Efectivo = _transaccion.Efectivo;
+                        Cambio = _transaccion.Cambio;
+                        Terminal = _transaccion.Terminal;
+                        Pedido = _transaccion.Pedido;
+                        TarjetaClienteRecibo = _transaccion.TarjetaClienteRecibo;
+                        IdentificadorRTS = _transaccion.IdentificadorRTS;
+                        Respuesta = _transaccion.Respuesta;
                 }
         }
 }

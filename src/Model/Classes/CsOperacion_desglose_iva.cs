@@ -43,6 +43,8 @@ namespace Model
             Tipo_iva_id = _operacion_desglose_iva.Tipo_iva_id;
             Base_imponible = _operacion_desglose_iva.Base_imponible;
             Total_impuesto = _operacion_desglose_iva.Total_impuesto;
+            Base_imponible_descuento = _operacion_desglose_iva.Base_imponible_descuento;
+            Total_impuesto_descuento = _operacion_desglose_iva.Total_impuesto_descuento;
         }
     }
 }

@@ -36,6 +36,7 @@ namespace Model
             this.Login = _user.Login;
             this.Name = _user.Name;
             this.Password = _user.Password;
+            this.Grupo_id = _user.Grupo_id;
             this.Updated_at = _user.Updated_at;
             this.Created_at = _user.Created_at;
         }
