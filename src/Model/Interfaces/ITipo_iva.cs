@@ -5,6 +5,6 @@ namespace Model.Interfaces
         int Id { get; set; }
         decimal Tipo_iva { get; set; }
 
-        void Copy(CsTipo_iva _campanya);
+        void Copy(CsTipo_iva _tipo_iva);
     }
 }

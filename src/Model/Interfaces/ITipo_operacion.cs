@@ -5,7 +5,7 @@ namespace Model.Interfaces
         int Id { get; set; }
         string Nombre { get; set; }
 
-        void Copy(CsTipo_operacion _campanya);
+        void Copy(CsTipo_operacion _tipo_operacion);
     }
 
 }

@@ -5,6 +5,6 @@ namespace Model.Interfaces
                 int Id { get; set; }
                 string Nombre { get; set; }
 
-                void Copy(CsEstado_sku _campanya);
+                void Copy(CsEstado_sku _estado_sku);
         }
 }

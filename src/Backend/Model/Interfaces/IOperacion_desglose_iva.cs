@@ -6,6 +6,6 @@ namespace Model.Interfaces
                 int Tipo_iva_id { get; set; }
                 decimal Base_imponible { get; set; }
                 decimal Total_impuesto { get; set; }
-                void Copy(CsOperacion_desglose_iva _operacion_detalle_id);
+                void Copy(CsOperacion_desglose_iva _operacion_desglose_iva);
         }
 }

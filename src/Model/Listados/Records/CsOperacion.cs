@@ -99,9 +99,9 @@ namespace Model
             {
                 if (tipo_operacion_id != 0)
                 {
-                    List<CsTipo_operacion> tipo_operacion_id = TPVRepo.Record<CsTipo_operacion>.GetObject(this.tipo_operacion_id).ToList();
-                    if (tipo_operacion_id.Count > 0)
-                        return tipo_operacion_id[0];
+                    List<CsTipo_operacion> tipos_operacion = TPVRepo.Record<CsTipo_operacion>.GetObject(this.tipo_operacion_id).ToList();
+                    if (tipos_operacion.Count > 0)
+                        return tipos_operacion[0];
                 }
                 return null;
             }
