@@ -80,7 +80,7 @@ namespace Model
         public CsOperacion Operacion { get {
                 if(operacion == null)
                 {
-                    List<CsOperacion> operacion = TPVRepo.Record<CsOperacion>.GetObject(operacion_id, null, null).ToList();
+                    List<CsOperacion> operacion = TPVRepo.Record<CsOperacion>.GetObject(operacion_id).ToList();
                     if (operacion.Count > 0)
                         this.operacion = operacion[0];
                 }
@@ -130,7 +130,7 @@ namespace Model
             {
                 if (operacion_desglose_iva == null)
                 {
-                    List<CsOperacion_desglose_iva> operacion_desglose_iva = TPVRepo.Record<CsOperacion_desglose_iva>.GetObject(this.operacion_desglose_iva_id, null, null).ToList();
+                    List<CsOperacion_desglose_iva> operacion_desglose_iva = TPVRepo.Record<CsOperacion_desglose_iva>.GetObject(this.operacion_desglose_iva_id).ToList();
                     if (operacion_desglose_iva.Count > 0)
                         this.operacion_desglose_iva = operacion_desglose_iva[0];
                 }
@@ -186,7 +186,7 @@ namespace Model
         {
             get
             {
-                List<CsOperacion_detalle> Listado = TPVRepo.Record<CsOperacion_detalle>.GetObject(operacion_detalle_vinculada_id, null, null).ToList();
+                List<CsOperacion_detalle> Listado = TPVRepo.Record<CsOperacion_detalle>.GetObject(operacion_detalle_vinculada_id).ToList();
                 if (Listado.Count > 0)
                     return Listado[0];
                 else

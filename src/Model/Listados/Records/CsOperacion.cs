@@ -51,7 +51,7 @@ namespace Model
             get
             {
                 int inventario_almacen_id = 0;
-                if (!(ConfigurationSettings.AppSettings["inventario_almacen_id"] == null || ConfigurationSettings.AppSettings["inventario_almacen_id"].ToString() == ""))
+                if (!(ConfigurationSettings.AppSettings["inventario_almacen_id"] == null || ConfigurationSettings.AppSettings["inventario_almacen_id"] == ""))
                 {
                     inventario_almacen_id = Convert.ToInt32(ConfigurationSettings.AppSettings["inventario_almacen_id"]);
                 }
