@@ -126,7 +126,7 @@ namespace Model
         {
             Producto_datos_id = _producto_datos.Producto_datos_id;
             Precio_coste = _producto_datos.Precio_coste;
-            Precio_anterior = _producto_datos.Precio_anterior;
+            precio_anterior = _producto_datos.precio_anterior;
             Precio_venta = _producto_datos.Precio_venta;
             Cod_ean = _producto_datos.Cod_ean;
             Ref_garleto = _producto_datos.Ref_garleto;
